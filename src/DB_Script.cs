@@ -1,0 +1,91 @@
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// Reads one question row from the SQLite file for the chosen language and copies its columns into
+/// a Rueckgabe.
+/// </summary>
+public class DB_Script : MonoBehaviour //spieler datenbank
+{
+    /// <summary>
+    /// 1 means English, 2 means German, and any other value falls back to English.
+    /// </summary>
+    public int Sprache =  1;// int für welche db genommen wird
+
+    /// <summary>
+    /// land is matched against the Person.Sprache column. Every caller shown passes 0, so the
+    /// language comes only from which file is opened.
+    /// </summary>
+    public Rueckgabe DB_Update(int land, int thema, int frage)//update der datenbank wird immer von den anderen scripten aufgerufen
+    {
+        Rueckgabe rueckgabe;
+        rueckgabe = new Rueckgabe(); //cleass transfer um die daten sicher an den grund der aufruffunktion weiterzugeben
+
+        DataService ds = new DataService("existing2_Englisch.db"); // funktion datenservice wird zu variable ds hier muss als parameter nur der name der datenbank mitgegeben werden beid i18n
+
+        switch (Sprache)// je nach parameter wird eine andere datenbank genommen
+        {
+            case 1: ds = new DataService("existing2_Englisch.db");
+                break;
+            case 2: ds = new DataService("existing3_Deutsch.db");
+                break;
+            default: ds = new DataService("existing2_Englisch.db");
+                break;
+        }
+        // All rows are fetched, and filtering happens afterwards in memory.
+        var Personen = ds.GetPersons(); // datenservice geben an eine variable datenbankname wird dann gelinqt
+
+        //nun wird mithilfe von linq von zeile person gesprochen weil dies das vorhandene table ist in der datenbank person is wo wir die inhalte angreifen wollen
+
+        var First = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Art);
+        //in wo land thema frage angfegeben werden wird die spalte genommen die vorher genannt wurde ins rueckgabe schreiben wird mit dem aufrufenden script gemacht
+        foreach (var Entry in First)
+        {
+             // If several rows match, the last one wins for each field. If none match, the new
+             // Rueckgabe keeps its initial values.
+             rueckgabe.Fragen_A_1 = Entry;
+        }
+
+        // Each column runs the same Where filter again, so all eight fields come from the same set
+        // of matching rows.
+        var First2 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Antwort);
+        foreach (var Entry in First2)
+        {
+             rueckgabe.Antwort_A_1 = Entry;
+        }
+        var First3 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_1);
+        foreach (var Entry in First3)
+        {
+            rueckgabe.Der_Text_1 = Entry;
+        }
+        var First4 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_2);
+        foreach (var Entry in First4)
+        {
+            rueckgabe.Der_Text_2 = Entry;
+        }
+        var First5 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_3);
+        foreach (var Entry in First5)
+        {
+            rueckgabe.Der_Text_3 = Entry;
+        }
+        var First6 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_4);
+        foreach (var Entry in First6)
+        {
+            rueckgabe.Der_Text_4 = Entry;
+        }
+        var First7 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_5);
+        foreach (var Entry in First7)
+        {
+            rueckgabe.Der_Text_5 = Entry;
+        }
+        var First8 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_6);
+        foreach (var Entry in First8)
+        {
+            rueckgabe.Der_Text_6 = Entry;
+        }
+
+        // A new object is returned on every call, so a Rueckgabe a caller already holds is never
+        // changed.
+        return rueckgabe;
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[RequireComponent (typeof(ScrollRect))]
+public class Scroll_Hoch : MonoBehaviour
+	{
+	
+	/// <summary>
+	/// Looked up on every access; RequireComponent keeps it present.
+	/// </summary>
+	private ScrollRect Scroll{ get { return GetComponent<ScrollRect> (); } }
+
+	void Start(){
+		// Subscribed but never removed, so the handler stays registered on the static event.
+		G_Manager_Neu.Alle_Menue_Hoch += Hoch;
+	}
+
+	void Hoch(){
+			Scroll.verticalNormalizedPosition=1f;
+	}
+	}
