@@ -13,12 +13,19 @@ public class DB_Script : MonoBehaviour //spieler datenbank
     public int Sprache =  1;// int für welche db genommen wird
 
     /// <summary>
+    /// Topic and number of the last DB_Update, so Text_Refresh can read that question again.
+    /// </summary>
+    public int Thema_Jetzt, Frage_Jetzt;
+
+    /// <summary>
     /// land is matched against the Person.Sprache column. Every caller shown passes 0, so the
     /// language comes only from which file is opened.
     /// </summary>
     public Rueckgabe DB_Update(int land, int thema, int frage)//update der datenbank wird immer von den anderen scripten aufgerufen
     {
         Rueckgabe rueckgabe;
+        Thema_Jetzt = thema;
+        Frage_Jetzt = frage;
         rueckgabe = new Rueckgabe(); //cleass transfer um die daten sicher an den grund der aufruffunktion weiterzugeben
 
         DataService ds = new DataService("existing2_Englisch.db"); // funktion datenservice wird zu variable ds hier muss als parameter nur der name der datenbank mitgegeben werden beid i18n

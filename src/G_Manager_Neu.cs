@@ -145,8 +145,8 @@ public class G_Manager_Neu : MonoBehaviour {
             PlayerPrefs.SetInt("Sterne"+Frage_Neu, 1);
 
             // Gesamt_Sterne is read once before the three blocks, so every write in this method
-            // stores the starting total plus one. A migrated entry therefore adds at most one to
-            // the total, whatever star count it ends with.
+            // stores the starting total plus the stars written beside it, and the total grows by
+            // the stars the tile ends with.
             PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne+1);
 
 
@@ -155,7 +155,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                 PlayerPrefs.SetInt("Sterne"+Frage_Neu, 2);
 
-                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 2);
 
 
                 if (PlayerPrefs.GetFloat(Frage_Alt + 2) == 0)
@@ -163,7 +163,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                     PlayerPrefs.SetInt("Sterne"+Frage_Neu, 3);
 
-                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 3);
 
                 }
 
@@ -187,7 +187,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                 PlayerPrefs.SetInt("Sterne"+Frage_Neu, 2);
 
-                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 2);
 
 
                 if (PlayerPrefs.GetFloat(Frage_Alt + 1) == 0)
@@ -195,7 +195,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                     PlayerPrefs.SetInt("Sterne"+Frage_Neu, 3);
 
-                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 3);
 
                 }
 
@@ -217,7 +217,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                 PlayerPrefs.SetInt("Sterne" + Frage_Neu, 2);
 
-                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 2);
 
 
                 if (PlayerPrefs.GetFloat(Frage_Alt) == 0)
@@ -225,7 +225,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
                     PlayerPrefs.SetInt("Sterne" + Frage_Neu, 3);
 
-                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 1);
+                    PlayerPrefs.SetInt("Gesamt_Sterne", Gesamt_Sterne + 3);
 
                 }
 

@@ -15,6 +15,12 @@ public class Jahres_Fragen : Grundklasse.Fragen_Basis
     public Text Slider_Antwort;
     public Slider Slider_Jahres_Fragen;
 
+    void Start()
+    {
+        // The label follows the slider; Jahres_Fragen_Richtig reads the year from it.
+        Slider_Jahres_Fragen.onValueChanged.AddListener(Wert => Slider_Antwort.text = string.Empty + (int)Wert);
+    }
+
     public void Jahres_Fragen_Set(int thema, int frage) //funktion
     {
         // Resets the slider to 1900 for each new question.

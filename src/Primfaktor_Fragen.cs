@@ -6,9 +6,7 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Password;
 using System.Linq;
-using Setting_Parameter;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 

@@ -1,0 +1,6 @@
+public static class Spiel_Host
+{
+    public static void Main(string[] args)
+    {
+    }
+}
