@@ -16,7 +16,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Szene
 {
-    public GameObject Wurzel, Script_OBJ, Menue, Tasten;
+    public GameObject Wurzel, Script_OBJ, Menue, Tasten, Start_Panel;
     public G_Manager_Neu Manager;
     public readonly Dictionary<string, Kachel> Kacheln = new Dictionary<string, Kachel>();
     public readonly Dictionary<string, Button> Knoepfe = new Dictionary<string, Button>();
@@ -97,7 +97,7 @@ public class Szene
         Manager.Ergebnis = Objekt("Ergebnis", Oberflaeche, false);
         Manager.Ergebnis.AddComponent<Ergebnis_Script>();
         Manager.Willkommen = Objekt("Willkommen", Oberflaeche, false);
-        var Start_Panel = Objekt("Start_Panel", Oberflaeche);
+        Start_Panel = Objekt("Start_Panel", Oberflaeche);
         Start_Panel.AddComponent<EZAnim>();
         Start_Panel.AddComponent<Test_Start>();
 

@@ -242,23 +242,26 @@ namespace UnityEngine
             }
         }
 
+        static readonly Dictionary<(Type, string), MethodInfo> Methoden = new Dictionary<(Type, string), MethodInfo>();
+
         static void Aufrufen(Component Komponente, string Name)
         {
-            for (var Typ = Komponente.GetType(); Typ != null && Typ != typeof(MonoBehaviour); Typ = Typ.BaseType)
+            var Schluessel = (Komponente.GetType(), Name);
+            if (!Methoden.TryGetValue(Schluessel, out var Methode))
             {
-                var Methode = Typ.GetMethod(Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                if (Methode != null)
-                {
-                    try
-                    {
-                        Methode.Invoke(Komponente, null);
-                    }
-                    catch (TargetInvocationException Fehler) when (Fehler.InnerException != null)
-                    {
-                        ExceptionDispatchInfo.Capture(Fehler.InnerException).Throw();
-                    }
-                    return;
-                }
+                for (var Typ = Komponente.GetType(); Methode == null && Typ != null && Typ != typeof(MonoBehaviour); Typ = Typ.BaseType)
+                    Methode = Typ.GetMethod(Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                Methoden[Schluessel] = Methode;
+            }
+            if (Methode == null)
+                return;
+            try
+            {
+                Methode.Invoke(Komponente, null);
+            }
+            catch (TargetInvocationException Fehler) when (Fehler.InnerException != null)
+            {
+                ExceptionDispatchInfo.Capture(Fehler.InnerException).Throw();
             }
         }
 
