@@ -24,6 +24,9 @@ static class Test_Hilfe
 
     public static T Teil<T>(this Szene Szene) where T : class => Szene.Script_OBJ.GetComponent<T>();
 
+    public static System.Collections.Generic.IEnumerable<Grundklasse.Fragen_Basis> Alle_Fragen(this GameObject Objekt) =>
+        System.Linq.Enumerable.OfType<Grundklasse.Fragen_Basis>(Objekt.Alle_Komponenten);
+
     public static string Oben(this Szene Szene) => Szene.Manager.Frage_Oben_Text.text;
 
     /// <summary>
