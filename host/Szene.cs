@@ -421,7 +421,7 @@ public class Szene
                     Ausgabe.AppendLine("  " + Feld.Name + ": Bild " + Bild.sprite.name);
             }
         }
-        if (Manager.Frage_Oben.Letzte_Animation == "oben")
+        if (Manager.Frage_Oben.Letzte_Animation == "oben" && (Frage != null || Manager.Ergebnis.activeSelf))
             Ausgabe.AppendLine("  >> " + Manager.Frage_Oben_Text.text.Replace("\n", " ") + " " + Manager.Richtig_Falsch.text.Replace("\n", " "));
         if (Manager.Ergebnis.activeSelf)
             Ausgabe.AppendLine("== Ergebnis ==  " + Sprache_Text("Ergebnis_Sterneerhalten") + " " + Manager.Ergebnis_Text.text + "  (menue)");

@@ -378,8 +378,8 @@ public class G_Manager_Neu : MonoBehaviour {
 		Zufall = JaNein;
 
 		if (JaNein){
-			Set_Fragen_Art (18);
             Zufall_Weiter = true;
+			Set_Fragen_Art (18);
         }
 
 	}

@@ -5,20 +5,6 @@ using Xunit;
 
 public class Aufgaben_Tests
 {
-    static string Richtige_Antwort(Fragen_Basis Frage)
-    {
-        switch (Frage)
-        {
-            case Zahlenreihen_Fragen Zahlenreihe: return string.Empty + Zahlenreihe.Richtig;
-            case Rechnungen_Fragen Rechnung: return string.Empty + Rechnung.Richtig;
-            case Tabelle_Fragen Tabelle: return string.Empty + Tabelle.Richtig;
-            case Dreisatz_Fragen Dreisatz: return string.Empty + Dreisatz.Richtig;
-            case Dreieck_Fragen Dreieck: return Dreieck.Zahl1 + " " + Dreieck.Zahl2 + " " + Dreieck.Zahl3;
-            case Primfaktor_Fragen Primfaktor: return string.Join(" ", Primfaktor.Richtig.Take(Primfaktor.Rueckgabe.Count));
-        }
-        throw new ArgumentException(Frage.GetType().Name);
-    }
-
     [Theory]
     [InlineData("Zahlenreihen", typeof(Zahlenreihen_Fragen))]
     [InlineData("Mathe", typeof(Rechnungen_Fragen))]
@@ -42,7 +28,7 @@ public class Aufgaben_Tests
             Szene.Befehl("weiter");
             Assert.Equal(Erste, Szene.Bildschirm());
 
-            Szene.Antworten(Richtige_Antwort(Frage));
+            Szene.Antworten(Test_Hilfe.Richtige_Antwort(Frage));
             Assert.Equal("Right answer !", Szene.Oben());
             Assert.StartsWith("Solution:", Szene.Manager.Richtig_Falsch.text);
             Szene.Befehl("weiter");
@@ -86,7 +72,7 @@ public class Aufgaben_Tests
         // Timed mode walks every topic without opening it.
         Szene.Befehl("kachel Auf_Zeit");
         while (Szene.Gezeigte_Frage != Besitzer)
-            Szene.Antworten(Richtige_Antwort(Szene.Gezeigte_Frage));
+            Szene.Antworten(Test_Hilfe.Richtige_Antwort(Szene.Gezeigte_Frage));
         Assert.False(Panel.activeSelf);
         Szene.Befehl("menue");
 

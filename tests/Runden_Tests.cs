@@ -9,25 +9,6 @@ public class Runden_Tests
 {
     static readonly Type[] Zufalls_Reihe = { typeof(Zahlenreihen_Fragen), typeof(Rechnungen_Fragen), typeof(Tabelle_Fragen), typeof(Dreisatz_Fragen), typeof(Dreieck_Fragen), typeof(Primfaktor_Fragen) };
 
-    static string Richtige_Antwort(Fragen_Basis Frage)
-    {
-        switch (Frage)
-        {
-            case Normale_Fragen Normale: return string.Empty + Normale.rueckgabe.Antwort_A_1;
-            case Jahres_Fragen Jahres: return Jahres.rueckgabe.Der_Text_4;
-            case Logik_Fragen Logik: return Logik.rueckgabe.Der_Text_5;
-            case Text_Fragen Text: return Text.rueckgabe.Der_Text_2;
-            case Mathe_Fragen Mathe: return Mathe.rueckgabe.Der_Text_5;
-            case Zahlenreihen_Fragen Zahlenreihe: return string.Empty + Zahlenreihe.Richtig;
-            case Rechnungen_Fragen Rechnung: return string.Empty + Rechnung.Richtig;
-            case Tabelle_Fragen Tabelle: return string.Empty + Tabelle.Richtig;
-            case Dreisatz_Fragen Dreisatz: return string.Empty + Dreisatz.Richtig;
-            case Dreieck_Fragen Dreieck: return Dreieck.Zahl1 + " " + Dreieck.Zahl2 + " " + Dreieck.Zahl3;
-            case Primfaktor_Fragen Primfaktor: return string.Join(" ", Primfaktor.Richtig.Take(Primfaktor.Rueckgabe.Count));
-        }
-        throw new ArgumentException(Frage.GetType().Name);
-    }
-
     static int Sichtbare_Screens(Szene Szene) => Szene.Script_OBJ.Alle_Fragen().Count(f => f.Aufgaben_Screen.activeSelf);
 
     static int Sterne(Kachel Kachel) => new[] { Kachel.Stern_1, Kachel.Stern_2, Kachel.Stern_3 }.Count(s => s.GetComponent<Image>().sprite == Kachel.Stern_Da);
@@ -49,9 +30,15 @@ public class Runden_Tests
                 Szene.Befehl("weiter");
                 Assert.IsType(Zufalls_Reihe[2], Szene.Gezeigte_Frage);
             }
-            Szene.Antworten(Richtige_Antwort(Szene.Gezeigte_Frage));
+            Szene.Antworten(Test_Hilfe.Richtige_Antwort(Szene.Gezeigte_Frage));
             Szene.Befehl("weiter");
         }
+
+        // A wrong answer left from an earlier round does not hold the next one back.
+        Szene.Antworten("-999");
+        Szene.Befehl("menue");
+        Szene.Befehl("kachel Zufall");
+        Assert.IsType(Zufalls_Reihe[0], Szene.Gezeigte_Frage);
     }
 
     [Fact]
@@ -62,7 +49,7 @@ public class Runden_Tests
         Assert.True(Szene.Manager.Zeit_Modus);
         Assert.Equal(30 - Szene.Nach_Befehl, Szene.Manager.Zeit_Slider.value, 0.3);
 
-        Szene.Befehl("antwort " + Richtige_Antwort(Szene.Gezeigte_Frage));
+        Szene.Befehl("antwort " + Test_Hilfe.Richtige_Antwort(Szene.Gezeigte_Frage));
         Szene.Befehl("pruefen");
         Assert.Equal(30 - Szene.Nach_Befehl, Szene.Manager.Zeit_Slider.value, 0.3);
         Assert.IsType<Rechnungen_Fragen>(Szene.Gezeigte_Frage);
@@ -114,7 +101,7 @@ public class Runden_Tests
             for (int i = 0; i < 15; i++)
             {
                 Assert.Equal(0, Szene.Manager.Falsche_Fragen);
-                Szene.Antworten(Richtige_Antwort(Szene.Gezeigte_Frage));
+                Szene.Antworten(Test_Hilfe.Richtige_Antwort(Szene.Gezeigte_Frage));
                 Szene.Befehl("weiter");
             }
         });

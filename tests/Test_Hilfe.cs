@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using Grundklasse;
 using UnityEngine;
 using Xunit;
 
@@ -24,8 +26,8 @@ static class Test_Hilfe
 
     public static T Teil<T>(this Szene Szene) where T : class => Szene.Script_OBJ.GetComponent<T>();
 
-    public static System.Collections.Generic.IEnumerable<Grundklasse.Fragen_Basis> Alle_Fragen(this GameObject Objekt) =>
-        System.Linq.Enumerable.OfType<Grundklasse.Fragen_Basis>(Objekt.Alle_Komponenten);
+    public static System.Collections.Generic.IEnumerable<Fragen_Basis> Alle_Fragen(this GameObject Objekt) =>
+        Objekt.Alle_Komponenten.OfType<Fragen_Basis>();
 
     public static string Oben(this Szene Szene) => Szene.Manager.Frage_Oben_Text.text;
 
@@ -64,5 +66,24 @@ static class Test_Hilfe
             Console.SetOut(Vorher);
         }
         return Puffer.ToString();
+    }
+
+    public static string Richtige_Antwort(Fragen_Basis Frage)
+    {
+        switch (Frage)
+        {
+            case Normale_Fragen Normale: return string.Empty + Normale.rueckgabe.Antwort_A_1;
+            case Jahres_Fragen Jahres: return Jahres.rueckgabe.Der_Text_4;
+            case Logik_Fragen Logik: return Logik.rueckgabe.Der_Text_5;
+            case Text_Fragen Text: return Text.rueckgabe.Der_Text_2;
+            case Mathe_Fragen Mathe: return Mathe.rueckgabe.Der_Text_5;
+            case Zahlenreihen_Fragen Zahlenreihe: return string.Empty + Zahlenreihe.Richtig;
+            case Rechnungen_Fragen Rechnung: return string.Empty + Rechnung.Richtig;
+            case Tabelle_Fragen Tabelle: return string.Empty + Tabelle.Richtig;
+            case Dreisatz_Fragen Dreisatz: return string.Empty + Dreisatz.Richtig;
+            case Dreieck_Fragen Dreieck: return Dreieck.Zahl1 + " " + Dreieck.Zahl2 + " " + Dreieck.Zahl3;
+            case Primfaktor_Fragen Primfaktor: return string.Join(" ", Primfaktor.Richtig.Take(Primfaktor.Rueckgabe.Count));
+        }
+        throw new ArgumentException(Frage.GetType().Name);
     }
 }
