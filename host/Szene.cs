@@ -301,6 +301,8 @@ public class Szene
 
     void Kachel_Tippen(string Angabe)
     {
+        if (!Menue.activeSelf)
+            throw new InvalidOperationException("Die Kacheln sind nur im Menü zu sehen (menue).");
         var Teile = Angabe.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         var Eintrag = Kachel_Liste.First(k => k.Name.Equals(Teile[0], StringComparison.OrdinalIgnoreCase));
         var Kachel = Kacheln[Eintrag.Name];
@@ -388,11 +390,11 @@ public class Szene
         var Ausgabe = new StringBuilder();
         if (Manager.Willkommen.activeSelf)
             Ausgabe.AppendLine("[Willkommen] " + Sprache_Text("Willkommen_Oben") + " " + Sprache_Text("Willkommen_Unten").Replace("\n", " ") + " (schliessen)");
-        foreach (var Tutorial in new[] { "Zahlenreihen_Tutorial", "Dreieck_Tutorial", "Primfaktor_Tutorial" })
+        foreach (var (Tutorial, Text_Feld) in new[] { ("Zahlenreihen_Tutorial", "Tutorial_Zahlenstrahl"), ("Dreieck_Tutorial", "Tutorial_Dreieck"), ("Primfaktor_Tutorial", "Tutorial_Primzahl") })
         {
             var Typ = Fragen_Klassen.First(t => t.GetField(Tutorial) != null);
             if (((GameObject)Typ.GetField(Tutorial).GetValue(Script_OBJ.GetComponent(Typ))).activeSelf)
-                Ausgabe.AppendLine("[Tutorial] " + Tutorial + " (schliessen)");
+                Ausgabe.AppendLine("[Tutorial] " + Sprache_Text(Text_Feld) + " (schliessen)");
         }
         var Level = Script_OBJ.GetComponent<Level_Update>();
         if (Menue.activeSelf)
@@ -420,6 +422,8 @@ public class Szene
                 else if (Wert is Image Bild && Bild.sprite != null)
                     Ausgabe.AppendLine("  " + Feld.Name + ": Bild " + Bild.sprite.name);
             }
+            if (Eingabefelder(Frage).Count > 1)
+                Ausgabe.AppendLine("  Eingabefelder: " + Eingabefelder(Frage).Count);
         }
         if (Manager.Frage_Oben.Letzte_Animation == "oben" && (Frage != null || Manager.Ergebnis.activeSelf))
             Ausgabe.AppendLine("  >> " + Manager.Frage_Oben_Text.text.Replace("\n", " ") + " " + Manager.Richtig_Falsch.text.Replace("\n", " "));
