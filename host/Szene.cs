@@ -106,7 +106,7 @@ public class Szene
         Liste.AddComponent<Scroll_Hoch>();
         foreach (var Eintrag in Kachel_Liste)
         {
-            var Kachel = Objekt(Eintrag.Name, Liste, false).AddComponent<Kachel>();
+            var Kachel = Objekt(Eintrag.Name, Liste).AddComponent<Kachel>();
             Kachel.Thema_Int = Eintrag.Thema;
             Kachel.Kachel_Prefs_Name = Eintrag.Name;
             Kachel.Kachel_Englisch = Eintrag.Englisch;
@@ -159,8 +159,6 @@ public class Szene
 
         foreach (var Komponente in Welt_Komponenten().ToList())
             Felder_Fuellen(Komponente, Oberflaeche);
-        foreach (var Kachel in Kacheln.Values)
-            Kachel.gameObject.SetActive(true);
     }
 
     IEnumerable<Component> Welt_Komponenten()
