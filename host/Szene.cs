@@ -16,7 +16,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Szene
 {
-    public GameObject Wurzel, Script_OBJ, Menue, Tasten, Start_Panel;
+    public GameObject Wurzel, Script_OBJ, Menue, Start_Panel;
     public G_Manager_Neu Manager;
     public readonly Dictionary<string, Kachel> Kacheln = new Dictionary<string, Kachel>();
     public readonly Dictionary<string, Button> Knoepfe = new Dictionary<string, Button>();
@@ -147,7 +147,7 @@ public class Szene
         Logik_Eingabe = Objekt("Logik_Eingabe", Logik.Aufgaben_Screen).AddComponent<InputField>();
         Logik_Eingabe.textComponent = Logik.Antwort_4_Logik;
 
-        Tasten = Objekt("Tasten", Oberflaeche);
+        var Tasten = Objekt("Tasten", Oberflaeche);
         foreach (var Taste in Befehle.Keys)
         {
             var Knopf = Objekt(Taste, Tasten).AddComponent<Button_Sound>();
@@ -157,21 +157,8 @@ public class Szene
             Knoepfe[Taste] = Knopf.GetComponent<Button>();
         }
 
-        foreach (var Komponente in Welt_Komponenten().ToList())
+        foreach (var Komponente in Welt.Alle_Darunter(Wurzel).ToList())
             Felder_Fuellen(Komponente, Oberflaeche);
-    }
-
-    IEnumerable<Component> Welt_Komponenten()
-    {
-        var Offen = new Stack<Transform>(new[] { Wurzel.transform });
-        while (Offen.Count > 0)
-        {
-            var Ort = Offen.Pop();
-            foreach (var Komponente in Ort.gameObject.Alle_Komponenten)
-                yield return Komponente;
-            foreach (var Kind in Ort.children)
-                Offen.Push(Kind);
-        }
     }
 
     void Eingabe_Mit_Text(Component Besitzer, string Eingabe_Feld, string Text_Feld)
@@ -420,8 +407,9 @@ public class Szene
                 else if (Wert is Image Bild && Bild.sprite != null)
                     Ausgabe.AppendLine("  " + Feld.Name + ": Bild " + Bild.sprite.name);
             }
-            if (Eingabefelder(Frage).Count > 1)
-                Ausgabe.AppendLine("  Eingabefelder: " + Eingabefelder(Frage).Count);
+            int Felder = Eingabefelder(Frage).Count;
+            if (Felder > 1)
+                Ausgabe.AppendLine("  Eingabefelder: " + Felder);
         }
         if (Manager.Frage_Oben.Letzte_Animation == "oben" && (Frage != null || Manager.Ergebnis.activeSelf))
             Ausgabe.AppendLine("  >> " + Manager.Frage_Oben_Text.text.Replace("\n", " ") + " " + Manager.Richtig_Falsch.text.Replace("\n", " "));

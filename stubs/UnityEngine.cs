@@ -177,7 +177,6 @@ namespace UnityEngine
     {
         public const float Schritt = 0.02f;
         public static float Zeit { get; private set; }
-        public static int Frame_Nummer { get; private set; }
 
         static List<Component> Alle = new List<Component>();
         static List<Coroutine> Naechster_Frame = new List<Coroutine>();
@@ -202,7 +201,6 @@ namespace UnityEngine
             Naechster_Frame = new List<Coroutine>();
             Frame_Ende = new List<Coroutine>();
             Zeit = 0;
-            Frame_Nummer = 0;
         }
 
         internal static void Anmelden(Component Neu)
@@ -290,13 +288,14 @@ namespace UnityEngine
         /// </summary>
         public static void Frame()
         {
-            foreach (var Komponente in Alle.OfType<MonoBehaviour>().ToList())
+            var Verhalten = Alle.OfType<MonoBehaviour>().ToList();
+            foreach (var Komponente in Verhalten)
                 if (!Komponente.Gestartet && Komponente.gameObject.activeInHierarchy)
                 {
                     Komponente.Gestartet = true;
                     Aufrufen(Komponente, "Start");
                 }
-            foreach (var Komponente in Alle.OfType<MonoBehaviour>().ToList())
+            foreach (var Komponente in Verhalten)
                 if (Komponente.Gestartet && Komponente.gameObject.activeInHierarchy)
                     Aufrufen(Komponente, "Update");
             var Wartend = Naechster_Frame;
@@ -313,7 +312,6 @@ namespace UnityEngine
             foreach (var Routine in Am_Ende)
                 Weiterlaufen(Routine);
             Zeit += Schritt;
-            Frame_Nummer++;
         }
 
         public static void Laufen(float Sekunden)

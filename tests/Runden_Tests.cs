@@ -11,8 +11,6 @@ public class Runden_Tests
 
     static int Sichtbare_Screens(Szene Szene) => Szene.Script_OBJ.Alle_Fragen().Count(f => f.Aufgaben_Screen.activeSelf);
 
-    static int Sterne(Kachel Kachel) => new[] { Kachel.Stern_1, Kachel.Stern_2, Kachel.Stern_3 }.Count(s => s.GetComponent<Image>().sprite == Kachel.Stern_Da);
-
     [Fact]
     public void Zufall_geht_die_Themen_der_Reihe_nach_und_wiederholt_nach_Fehler()
     {
@@ -63,7 +61,7 @@ public class Runden_Tests
         Assert.Equal(0, Sichtbare_Screens(Szene));
         Assert.Equal("1", Szene.Manager.Ergebnis_Text.text);
         Szene.Befehl("menue");
-        Assert.Equal(1, Sterne(Szene.Kacheln["Auf_Zeit"]));
+        Assert.Equal(1, Test_Hilfe.Sterne(Szene.Kacheln["Auf_Zeit"]));
     }
 
     [Fact]
@@ -111,14 +109,14 @@ public class Runden_Tests
         Assert.Equal(3, PlayerPrefs.GetInt("Gesamt_Sterne"));
         Assert.Equal(30, PlayerPrefs.GetInt("Spieler_Exp"));
         Szene.Befehl("menue");
-        Assert.Equal(3, Sterne(Szene.Kacheln["Gemischt1"]));
+        Assert.Equal(3, Test_Hilfe.Sterne(Szene.Kacheln["Gemischt1"]));
 
         // A worse round keeps the better stars and the total.
         Szene.Befehl("kachel Gemischt1");
         Szene.Bis_Frage(16);
         Assert.Equal("1", Szene.Manager.Ergebnis_Text.text);
         Szene.Befehl("menue");
-        Assert.Equal(3, Sterne(Szene.Kacheln["Gemischt1"]));
+        Assert.Equal(3, Test_Hilfe.Sterne(Szene.Kacheln["Gemischt1"]));
         Assert.Equal(3, PlayerPrefs.GetInt("Gesamt_Sterne"));
         Assert.Equal(60, PlayerPrefs.GetInt("Spieler_Exp"));
     }

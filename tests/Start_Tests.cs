@@ -6,8 +6,6 @@ using Xunit;
 
 public class Start_Tests
 {
-    static int Sterne(Kachel Kachel) => new[] { Kachel.Stern_1, Kachel.Stern_2, Kachel.Stern_3 }.Count(s => s.GetComponent<Image>().sprite == Kachel.Stern_Da);
-
     [Fact]
     public void Erster_Start_zeigt_Willkommen_und_zaehlt_jeden_Start()
     {
@@ -18,7 +16,7 @@ public class Start_Tests
         Assert.Equal(1, PlayerPrefs.GetInt("Gestartet"));
         Assert.Equal(0, Szene.Teil<Audio_Manager>().Hintergrund_Musik.volume);
         Assert.Equal("General test 1", Szene.Kacheln["Gemischt1"].Kachel_Text.text);
-        Assert.Equal(2, Sterne(Szene.Kacheln["Zahlenreihen"]));
+        Assert.Equal(2, Test_Hilfe.Sterne(Szene.Kacheln["Zahlenreihen"]));
 
         // A second start reads the saved file again: no welcome, one more start.
         var Zweiter = Szene.Bauen();
@@ -64,7 +62,7 @@ public class Start_Tests
         var Szene = Test_Hilfe.Starten(Vorher: () => PlayerPrefs.SetFloat("Frage0", Alt));
 
         Assert.Equal(Erwartet, PlayerPrefs.GetInt("SterneGemischt1"));
-        Assert.Equal(Erwartet, Sterne(Szene.Kacheln["Gemischt1"]));
+        Assert.Equal(Erwartet, Test_Hilfe.Sterne(Szene.Kacheln["Gemischt1"]));
         Assert.Equal(Erwartet, PlayerPrefs.GetInt("Gesamt_Sterne"));
     }
 

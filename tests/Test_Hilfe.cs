@@ -29,6 +29,8 @@ static class Test_Hilfe
     public static System.Collections.Generic.IEnumerable<Fragen_Basis> Alle_Fragen(this GameObject Objekt) =>
         Objekt.Alle_Komponenten.OfType<Fragen_Basis>();
 
+    public static int Sterne(Kachel Kachel) => new[] { Kachel.Stern_1, Kachel.Stern_2, Kachel.Stern_3 }.Count(s => s.GetComponent<UnityEngine.UI.Image>().sprite == Kachel.Stern_Da);
+
     public static string Oben(this Szene Szene) => Szene.Manager.Frage_Oben_Text.text;
 
     /// <summary>
