@@ -27,6 +27,18 @@ public class Szene
 
     static readonly string[] Mit_Image = { "Stern_1", "Stern_2", "Stern_3", "Zeit_RichtigI", "Zeit_FalschI", "Sprache_Jetzt" };
 
+    static readonly string[] Reiter = { "Allgemeines_Menue", "Minispiel_Menue", "Statistiken_Menue" };
+
+    // Menue_Script's field of each sub-menu and the name WechselnDa and WechselnWeg take.
+    static readonly (string Feld, string Name)[] Untermenues =
+    {
+        ("Zahlenreihen", "Zahlenreihen"), ("Mathe", "Mathe Aufgaben"), ("Tabellen", "Tabellenrechnungen"),
+        ("Primfaktor", "Primfaktor"), ("Dreisatz", "Dreisatz"), ("Dreiecke", "Dreiecke")
+    };
+
+    // These buttons sit on the question screen.
+    static readonly string[] Nur_Mit_Frage = { "pruefen", "schummeln", "weiter" };
+
     static readonly Type[] Fragen_Klassen =
     {
         typeof(Normale_Fragen), typeof(Jahres_Fragen), typeof(Logik_Fragen), typeof(Text_Fragen), typeof(Mathe_Fragen),
@@ -115,7 +127,7 @@ public class Szene
         }
 
         // The sub-menus hold children named "Schwierigkeit"; they open on WechselnDa.
-        foreach (var Feld in new[] { "Allgemeines_Menue", "Minispiel_Menue", "Statistiken_Menue", "Zahlenreihen", "Mathe", "Tabellen", "Primfaktor", "Dreisatz", "Dreiecke" })
+        foreach (var Feld in Reiter.Concat(Untermenues.Select(u => u.Feld)))
         {
             bool Untermenue = !Feld.EndsWith("_Menue");
             var Ort = Objekt(Feld, Menue, !Untermenue);
@@ -241,7 +253,12 @@ public class Szene
                 s.Script_OBJ.GetComponent<Sprache_Wechseln>().Sprache_wechseln(int.Parse(p));
         },
         ["ton"] = (s, p) => s.Script_OBJ.GetComponent<Audio_Manager>().SoundAnAus(),
-        ["reiter"] = (s, p) => s.Script_OBJ.GetComponent<Menue_Script>().MenueWechseln((GameObject)typeof(Menue_Script).GetField(p).GetValue(s.Script_OBJ.GetComponent<Menue_Script>())),
+        ["reiter"] = (s, p) =>
+        {
+            if (!Reiter.Contains(p))
+                throw new ArgumentException("Unbekanntes Menü: " + p + " (" + string.Join(", ", Reiter) + ")");
+            s.Script_OBJ.GetComponent<Menue_Script>().MenueWechseln((GameObject)typeof(Menue_Script).GetField(p).GetValue(s.Script_OBJ.GetComponent<Menue_Script>()));
+        },
         ["untermenue"] = (s, p) => s.Script_OBJ.GetComponent<Menue_Script>().WechselnDa(p),
         ["untermenue_zu"] = (s, p) => s.Script_OBJ.GetComponent<Menue_Script>().WechselnWeg(p),
         ["bewerten"] = (s, p) => s.Manager.App_Bewerten(),
@@ -280,6 +297,8 @@ public class Szene
         }
         if (!Knoepfe.ContainsKey(Name))
             throw new ArgumentException("Unbekannter Befehl: " + Name + " (hilfe zeigt die Befehle)");
+        if (Nur_Mit_Frage.Contains(Name) && Gezeigte_Frage == null)
+            throw new InvalidOperationException("Keine Frage zu sehen.");
         Knoepfe[Name].onClick.Invoke();
         Welt.Laufen(Nach_Befehl);
     }
@@ -381,6 +400,9 @@ public class Szene
             if (((GameObject)Typ.GetField(Tutorial).GetValue(Script_OBJ.GetComponent(Typ))).activeSelf)
                 Ausgabe.AppendLine("[Tutorial] " + Sprache_Text(Text_Feld) + " (schliessen)");
         }
+        var Sprache = Script_OBJ.GetComponent<Sprache_Wechseln>();
+        if (Sprache.Sprache_Jetzt.GetComponent<Image>().sprite == Sprache.Nichts)
+            Ausgabe.AppendLine("[Sprachwahl] 1 Deutsch, 2 Englisch (sprache 1|2)");
         var Level = Script_OBJ.GetComponent<Level_Update>();
         if (Menue.activeSelf)
         {
@@ -390,6 +412,9 @@ public class Szene
                 string Sterne = string.Concat(new[] { Kachel.Stern_1, Kachel.Stern_2, Kachel.Stern_3 }.Select(s => s.GetComponent<Image>().sprite == Kachel.Stern_Da ? "*" : "-"));
                 Ausgabe.AppendLine("  " + Kachel.Kachel_Prefs_Name.PadRight(14) + Kachel.Kachel_Text.text.PadRight(26) + Sterne);
             }
+            foreach (var (Feld, Name) in Untermenues)
+                if (((GameObject)typeof(Menue_Script).GetField(Feld).GetValue(Script_OBJ.GetComponent<Menue_Script>())).activeSelf)
+                    Ausgabe.AppendLine("[Untermenü] " + Name + " (untermenue_zu)");
         }
         var Frage = Gezeigte_Frage;
         if (Frage != null)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using MaterialUI;
 using UnityEngine;
@@ -44,10 +45,12 @@ public class Menue_Tests
         Assert.Same(Sprache.Nichts, Sprache.Sprache_Jetzt.GetComponent<Image>().sprite);
         Assert.Equal(-70f, Sprache.Sprache1.transform.localPosition.y);
         Assert.Equal(-140f, Sprache.Sprache2.transform.localPosition.y);
+        Assert.Contains("[Sprachwahl] 1 Deutsch, 2 Englisch", Szene.Bildschirm());
 
         Szene.Befehl("sprache 1");
         Assert.Same(Sprache.Deutsch, Sprache.Sprache_Jetzt.GetComponent<Image>().sprite);
         Assert.Equal(-1.7f, Sprache.Sprache1.transform.localPosition.y);
+        Assert.DoesNotContain("[Sprachwahl]", Szene.Bildschirm());
     }
 
     [Fact]
@@ -74,7 +77,7 @@ public class Menue_Tests
         Assert.Equal(1, Zweiter.Teil<Audio_Manager>().Hintergrund_Musik.volume);
         Zweiter.Befehl("ton");
         Assert.Equal(0, Zweiter.Teil<Audio_Manager>().Hintergrund_Musik.volume);
-        Assert.DoesNotContain("[Ton]", Test_Hilfe.Ausgabe(() => Zweiter.Befehl("weiter")));
+        Assert.DoesNotContain("[Ton]", Test_Hilfe.Ausgabe(() => Zweiter.Befehl("reiter Allgemeines_Menue")));
     }
 
     [Fact]
@@ -103,16 +106,20 @@ public class Menue_Tests
 
         Szene.Befehl("reiter Minispiel_Menue");
         Assert.Same(Menues.Minispiel_Menue, Menues.Aktuelles_Menue);
+        Assert.Throws<ArgumentException>(() => Szene.Befehl("reiter Quatsch"));
+        Assert.Same(Menues.Minispiel_Menue, Menues.Aktuelles_Menue);
 
         Szene.Befehl("untermenue Dreiecke");
         Assert.True(Menues.Dreiecke.activeSelf);
         Assert.Equal("Weg", Menues.Minispiel_Menue.GetComponent<EZAnim>().Letzte_Animation);
         Assert.Equal("Da", Menues.Dreiecke.GetComponent<EZAnim>().Letzte_Animation);
+        Assert.Contains("[Untermenü] Dreiecke (untermenue_zu)", Szene.Bildschirm());
 
         Szene.Befehl("untermenue_zu Dreiecke");
         Assert.Equal("Da", Menues.Minispiel_Menue.GetComponent<EZAnim>().Letzte_Animation);
         Assert.Equal("Weg", Menues.Dreiecke.GetComponent<EZAnim>().Letzte_Animation);
         Assert.False(Menues.Dreiecke.activeSelf);
+        Assert.DoesNotContain("[Untermenü]", Szene.Bildschirm());
     }
 
     [Fact]

@@ -68,6 +68,12 @@ public class Runden_Tests
     public void Schummeln_zeigt_die_Loesung_kostet_5_Punkte_und_geht_weiter()
     {
         var Szene = Test_Hilfe.Starten();
+        // In the menu no question shows, and the question screen's buttons change nothing.
+        foreach (var Befehl in new[] { "pruefen", "schummeln", "weiter" })
+            Assert.Throws<InvalidOperationException>(() => Szene.Befehl(Befehl));
+        Assert.Equal(0, Szene.Manager.Falsche_Fragen);
+        Assert.Null(Szene.Gezeigte_Frage);
+
         Szene.Befehl("kachel Gemischt1");
         Szene.Befehl("schummeln");
         Assert.Equal("Cheated ! \n correct answer:", Szene.Oben());
