@@ -36,8 +36,8 @@ public class Szene
         ("Primfaktor", "Primfaktor"), ("Dreisatz", "Dreisatz"), ("Dreiecke", "Dreiecke")
     };
 
-    // These buttons sit on the question screen.
-    static readonly string[] Nur_Mit_Frage = { "pruefen", "schummeln", "weiter" };
+    // These buttons and the typing sit on the question screen.
+    static readonly string[] Nur_Mit_Frage = { "antwort", "pruefen", "schummeln", "weiter" };
 
     static readonly Type[] Fragen_Klassen =
     {
@@ -257,7 +257,7 @@ public class Szene
         {
             if (!Reiter.Contains(p))
                 throw new ArgumentException("Unbekanntes Menü: " + p + " (" + string.Join(", ", Reiter) + ")");
-            s.Script_OBJ.GetComponent<Menue_Script>().MenueWechseln((GameObject)typeof(Menue_Script).GetField(p).GetValue(s.Script_OBJ.GetComponent<Menue_Script>()));
+            s.Script_OBJ.GetComponent<Menue_Script>().MenueWechseln(s.Menue_Objekt(p));
         },
         ["untermenue"] = (s, p) => s.Script_OBJ.GetComponent<Menue_Script>().WechselnDa(p),
         ["untermenue_zu"] = (s, p) => s.Script_OBJ.GetComponent<Menue_Script>().WechselnWeg(p),
@@ -352,8 +352,6 @@ public class Szene
     {
         switch (Gezeigte_Frage)
         {
-            case null:
-                throw new InvalidOperationException("Keine Frage zu sehen.");
             case Normale_Fragen Normale:
                 var Toggles = new[] { Normale.Toggle1, Normale.Toggle2, Normale.Toggle3, Normale.Toggle4 };
                 for (int i = 0; i < 4; i++)
@@ -413,7 +411,7 @@ public class Szene
                 Ausgabe.AppendLine("  " + Kachel.Kachel_Prefs_Name.PadRight(14) + Kachel.Kachel_Text.text.PadRight(26) + Sterne);
             }
             foreach (var (Feld, Name) in Untermenues)
-                if (((GameObject)typeof(Menue_Script).GetField(Feld).GetValue(Script_OBJ.GetComponent<Menue_Script>())).activeSelf)
+                if (Menue_Objekt(Feld).activeSelf)
                     Ausgabe.AppendLine("[Untermenü] " + Name + " (untermenue_zu)");
         }
         var Frage = Gezeigte_Frage;
@@ -442,6 +440,8 @@ public class Szene
             Ausgabe.AppendLine("== Ergebnis ==  " + Sprache_Text("Ergebnis_Sterneerhalten") + " " + Manager.Ergebnis_Text.text + "  (menue)");
         return Ausgabe.ToString();
     }
+
+    GameObject Menue_Objekt(string Feld) => (GameObject)typeof(Menue_Script).GetField(Feld).GetValue(Script_OBJ.GetComponent<Menue_Script>());
 
     string Sprache_Text(string Feld) => ((Text)typeof(Sprache_Wechseln).GetField(Feld).GetValue(Script_OBJ.GetComponent<Sprache_Wechseln>())).text;
 }
