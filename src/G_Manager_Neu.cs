@@ -946,7 +946,8 @@ public class G_Manager_Neu : MonoBehaviour {
 	public void Geschummelt(){
 		if (Zeit_Modus) {
 
-			Falsche_Fragen = Falsche_Fragen + 4;
+			if (!Zeit_Frage_wechsel_warten)
+				Falsche_Fragen = Falsche_Fragen + 4;
 
 			StartCoroutine (RichtigFalschZeit (false));
 

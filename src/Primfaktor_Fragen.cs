@@ -351,9 +351,9 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
             case 2:
                 if (int.TryParse(Eins_Input.text, out int Eingabe_E) && int.TryParse(Zwei_Input.text, out int Eingabe_Z))
                 {
-                    // Inputs are compared through the sum of the entered numbers against the sum
-                    // of the factors, so the order of entry does not matter.
-                    if (Richtig[0] + Richtig[1] == int.Parse(Eins_Input.text) + int.Parse(Zwei_Input.text))
+                    // The entered numbers are compared, sorted, with the factors, so the order of
+                    // entry does not matter.
+                    if (new[] { Eingabe_E, Eingabe_Z }.OrderBy(x => x).SequenceEqual(Richtig.Take(2).OrderBy(x => x)))
                     {
                         Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(Richtig_Text_Deutsch, Richtig_Text_Englisch);
                         return true;
@@ -374,7 +374,7 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
             case 3:
                 if (int.TryParse(Eins_Input.text, out int Eingabe_E1) && int.TryParse(Zwei_Input.text, out int Eingabe_Z1) && int.TryParse(Drei_Input.text, out int Eingabe_D1))
                 {
-                    if (Richtig[0] + Richtig[1] + Richtig[2] == int.Parse(Eins_Input.text) + int.Parse(Zwei_Input.text) + int.Parse(Drei_Input.text))
+                    if (new[] { Eingabe_E1, Eingabe_Z1, Eingabe_D1 }.OrderBy(x => x).SequenceEqual(Richtig.Take(3).OrderBy(x => x)))
                     {
                         Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(Richtig_Text_Deutsch, Richtig_Text_Englisch);
                         return true;
@@ -395,7 +395,7 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
             case 4:
                 if (int.TryParse(Eins_Input.text, out int Eingabe_E2) && int.TryParse(Zwei_Input.text, out int Eingabe_Z2) && int.TryParse(Drei_Input.text, out int Eingabe_D2) && int.TryParse(Vier_Input.text, out int Eingabe_V2))
                 {
-                    if (Richtig[0] + Richtig[1] + Richtig[2] + Richtig[3] == int.Parse(Eins_Input.text) + int.Parse(Zwei_Input.text) + int.Parse(Drei_Input.text) + int.Parse(Vier_Input.text))
+                    if (new[] { Eingabe_E2, Eingabe_Z2, Eingabe_D2, Eingabe_V2 }.OrderBy(x => x).SequenceEqual(Richtig.Take(4).OrderBy(x => x)))
                     {
                         Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(Richtig_Text_Deutsch, Richtig_Text_Englisch);
                         return true;
@@ -416,7 +416,7 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
             case 5:
                 if (int.TryParse(Eins_Input.text, out int Eingabe_E3) && int.TryParse(Zwei_Input.text, out int Eingabe_Z3) && int.TryParse(Drei_Input.text, out int Eingabe_D3) && int.TryParse(Vier_Input.text, out int Eingabe_V3) && int.TryParse(Fuenf_Input.text, out int Eingabe_F3))
                 {
-                    if (Richtig[0] + Richtig[1] + Richtig[2] + Richtig[3] + Richtig[4] == int.Parse(Eins_Input.text) + int.Parse(Zwei_Input.text) + int.Parse(Drei_Input.text) + int.Parse(Vier_Input.text) + int.Parse(Fuenf_Input.text))
+                    if (new[] { Eingabe_E3, Eingabe_Z3, Eingabe_D3, Eingabe_V3, Eingabe_F3 }.OrderBy(x => x).SequenceEqual(Richtig.Take(5).OrderBy(x => x)))
                     {
                         Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(Richtig_Text_Deutsch, Richtig_Text_Englisch);
                         return true;
@@ -437,7 +437,7 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
             case 6:
                 if (int.TryParse(Eins_Input.text, out int Eingabe_E4) && int.TryParse(Zwei_Input.text, out int Eingabe_Z4) && int.TryParse(Drei_Input.text, out int Eingabe_D4) && int.TryParse(Vier_Input.text, out int Eingabe_V4) && int.TryParse(Fuenf_Input.text, out int Eingabe_F4) && int.TryParse(Sechs_Input.text, out int Eingabe_S4))
                 {
-                    if (Richtig[0] + Richtig[1] + Richtig[2] + Richtig[3] + Richtig[4] + Richtig[5] == int.Parse(Eins_Input.text) + int.Parse(Zwei_Input.text) + int.Parse(Drei_Input.text) + int.Parse(Vier_Input.text) + int.Parse(Fuenf_Input.text) + int.Parse(Sechs_Input.text))
+                    if (new[] { Eingabe_E4, Eingabe_Z4, Eingabe_D4, Eingabe_V4, Eingabe_F4, Eingabe_S4 }.OrderBy(x => x).SequenceEqual(Richtig.Take(6).OrderBy(x => x)))
                     {
                         Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(Richtig_Text_Deutsch, Richtig_Text_Englisch);
                         return true;

@@ -217,11 +217,11 @@ public class Rechnungen_Fragen : Grundklasse.Fragen_Basis
                 Zahl3 = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(9, Frage_Int * 7, Thema_Int * 3, false);
                 Zahl4 = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(9, Frage_Int * 10, Thema_Int * 13, false);
 
-                // The loop tests (Zahl2 + Zahl1) / Zahl3, while the result below is (Zahl2 + Zahl1
-                // * Zahl4) / Zahl3. The condition and the formula are different expressions.
-                while (keinKomma((Zahl2 + Zahl1) / Zahl3) == false)
+                // Zahl2 is raised by one until the result below, (Zahl2 + Zahl1 * Zahl4) / Zahl3, is
+                // whole. Zahl2 is the only term added once, so at most Zahl3 - 1 steps are needed.
+                while (keinKomma((Zahl2 + Zahl1 * Zahl4) / Zahl3) == false)
                 {
-                    Zahl1 += 1;
+                    Zahl2 += 1;
                 }
                 Richtig = ((Zahl2 + Zahl1 * Zahl4) / Zahl3);
                 Frage_Text.text = "(" + Zahl2 + " + " + Zahl1 + " * " + Zahl4+ ") / " + Zahl3 + " =";
@@ -301,9 +301,9 @@ public class Rechnungen_Fragen : Grundklasse.Fragen_Basis
                 Zahl3 = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(9, Frage_Int * 7, Thema_Int * 3, false);
                 Zahl4 = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(9, Frage_Int * 10, Thema_Int * 13, false);
 
-                while (keinKomma((Zahl2 + Zahl1) / Zahl3) == false)
+                while (keinKomma((Zahl2 + Zahl1 * Zahl4) / Zahl3) == false)
                 {
-                    Zahl1 += 1;
+                    Zahl2 += 1;
                 }
                 Richtig = ((Zahl2 + Zahl1 * Zahl4) / Zahl3);
                 Frage_Text.text = "(" + Zahl2 + " + " + Zahl1 + " * " + Zahl4 + ") / " + Zahl3 + " =";
@@ -384,9 +384,9 @@ public class Rechnungen_Fragen : Grundklasse.Fragen_Basis
 
 
 
-                while (keinKomma((Zahl2 + Zahl1) / Zahl3) == false)
+                while (keinKomma((Zahl2 + Zahl1 * Zahl4) / Zahl3) == false)
                 {
-                    Zahl1 += 1;
+                    Zahl2 += 1;
                 }
                 Richtig = ((Zahl2 + Zahl1 * Zahl4) / Zahl3);
                 Frage_Text.text = "(" + Zahl2 + " + " + Zahl1 + " * " + Zahl4 + ") / " + Zahl3 + " =";

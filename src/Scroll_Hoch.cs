@@ -11,8 +11,12 @@ public class Scroll_Hoch : MonoBehaviour
 	private ScrollRect Scroll{ get { return GetComponent<ScrollRect> (); } }
 
 	void Start(){
-		// Subscribed but never removed, so the handler stays registered on the static event.
+		// Removed again in OnDestroy, so no handler stays on the static event after the object.
 		G_Manager_Neu.Alle_Menue_Hoch += Hoch;
+	}
+
+	void OnDestroy(){
+		G_Manager_Neu.Alle_Menue_Hoch -= Hoch;
 	}
 
 	void Hoch(){

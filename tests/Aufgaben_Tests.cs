@@ -58,6 +58,38 @@ public class Aufgaben_Tests
         Assert.Equal(Dreieck.Zahl1 == Dreieck.Zahl2 ? "Right answer !" : "Wrong answer", Szene.Oben());
     }
 
+    [Fact]
+    public void Rechnungen_gehen_in_jeder_Stufe_ohne_Rest_auf()
+    {
+        for (int Stufe = 2; Stufe <= 4; Stufe++)
+        {
+            var Szene = Test_Hilfe.Starten();
+            Szene.Befehl("kachel Mathe " + Stufe);
+            while (Szene.Gezeigte_Frage != null)
+            {
+                var Rechnung = Szene.Teil<Rechnungen_Fragen>();
+                Assert.Equal(0, Rechnung.Richtig % 1);
+                Szene.Antworten(Test_Hilfe.Richtige_Antwort(Rechnung));
+                Szene.Befehl("weiter");
+            }
+        }
+    }
+
+    [Fact]
+    public void Primfaktoren_zaehlen_nur_selbst_nicht_ihre_Summe()
+    {
+        var Szene = Test_Hilfe.Starten();
+        Szene.Befehl("kachel Primfaktor 2");
+        var Primfaktor = Szene.Teil<Primfaktor_Fragen>();
+        Assert.Equal(2, Primfaktor.Rueckgabe.Count);
+
+        Szene.Antworten((Primfaktor.Richtig[0] - 1) + " " + (Primfaktor.Richtig[1] + 1));
+        Assert.Equal("Wrong answer", Szene.Oben());
+        Szene.Befehl("weiter");
+        Szene.Antworten(Primfaktor.Richtig[1] + " " + Primfaktor.Richtig[0]);
+        Assert.Equal("Right answer !", Szene.Oben());
+    }
+
     [Theory]
     [InlineData("Zahlenreihen", "Zahlenreihen_Tutorial")]
     [InlineData("Dreiecke", "Dreieck_Tutorial")]
