@@ -729,7 +729,7 @@ public class G_Manager_Neu : MonoBehaviour {
 
 		if (Jetzt_Fragen_Art == Fragen_Art.Tabelle) {
 
-            gameObject.GetComponent<Tabelle_Fragen>().Rechnungen_Fragen_Richtig();
+            gameObject.GetComponent<Tabelle_Fragen>().Tabelle_Fragen_Richtig();
 
 		}
 

@@ -5,7 +5,7 @@ using Grundklasse;
 /// <summary>
 /// Arithmetic table exercise. Each call to Tabelle_generieren fills two solved example rows (index
 /// 0 and 1) and one open row (index 2). The expected answer of the open row is kept only in
-/// Richtig, and Rechnungen_Fragen_Richtig checks the typed input against its string form.
+/// Richtig, and Tabelle_Fragen_Richtig checks the typed input against its string form.
 /// Difficulty and operation type come from the inherited Schwierigkeitsgrad and Frage_Abwechslung.
 /// </summary>
 public class Tabelle_Fragen : Fragen_Basis {
@@ -287,7 +287,7 @@ public class Tabelle_Fragen : Fragen_Basis {
         }
 
         // The solution texts are built after the switch, so they always carry the Richtig of the
-        // table just generated. They are stored for the manager call in Rechnungen_Fragen_Richtig
+        // table just generated. They are stored for the manager call in Tabelle_Fragen_Richtig
         // and are not displayed here.
         Richtig_Text_Deutsch = "Lösung: "+Richtig;
         Richtig_Text_Englisch= "Solution: "+Richtig;
@@ -836,7 +836,7 @@ public class Tabelle_Fragen : Fragen_Basis {
     /// Tabelle_generieren for the same question, because it uses that call's Richtig and solution
     /// texts.
     /// </summary>
-    public bool Rechnungen_Fragen_Richtig () {
+    public bool Tabelle_Fragen_Richtig () {
         // This is a plain string comparison with the float's default text, with no parsing and no
         // trimming. For Richtig = 12, only "12" matches; "12.0", " 12" and "+12" are all rejected.
         // A negative result must be typed with its minus sign, as in "-5".
