@@ -131,7 +131,7 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
         }
     }
 
-    void Funktion()
+    void Faktoren_Setzen()
     {
         Zahl_Text.text = Zahl + " =";
         Rueckgabe = PrimeFactorization((uint)Zahl);
@@ -199,64 +199,64 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
 
     void Einfach()
     {
-        int Selbstgenaut = 1;
-        int Zweiergenaut = 2;
+        int Versatz_Frage = 1;
+        int Versatz_Thema = 2;
         do
         {
             // Each attempt shifts both seed offsets (by 2 and 3), so a rejected number is followed
             // by a different candidate instead of the same one repeating. The first argument is
             // the difficulty's bound: 31, 40, 50 or 63 in the four methods.
-            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(31, Frage_Int * 7 + Selbstgenaut, Thema_Int * 3 + Zweiergenaut, false);
+            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(31, Frage_Int * 7 + Versatz_Frage, Thema_Int * 3 + Versatz_Thema, false);
 
-            Selbstgenaut += 2;
-            Zweiergenaut += 3;
+            Versatz_Frage += 2;
+            Versatz_Thema += 3;
 
             Rueckgabe = PrimeFactorization((uint)Zahl);
         }
         while (IsPrime(Convert.ToUInt32(Zahl)) || Zahl == 1 || Rueckgabe.Count == 1);
 
-        // Funktion recomputes the factorization for the chosen Zahl and fills Richtig.
+        // Faktoren_Setzen recomputes the factorization for the chosen Zahl and fills Richtig.
         // Text_Rueckgabe reads Richtig, so this order must hold.
-        Funktion();
+        Faktoren_Setzen();
 
         Text_Rueckgabe();
     }
 
     void Mittel()
     {
-        int Selbstgenaut = 1;
-        int Zweiergenaut = 2;
+        int Versatz_Frage = 1;
+        int Versatz_Thema = 2;
 
         do
         {
-            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(40, Frage_Int * 7 + Selbstgenaut, Thema_Int * 3 + Zweiergenaut, false);
-            Selbstgenaut += 2;
-            Zweiergenaut += 3;
+            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(40, Frage_Int * 7 + Versatz_Frage, Thema_Int * 3 + Versatz_Thema, false);
+            Versatz_Frage += 2;
+            Versatz_Thema += 3;
             Rueckgabe = PrimeFactorization((uint)Zahl);
         }
         while (IsPrime(Convert.ToUInt32(Zahl)) || Zahl == 1 || Rueckgabe.Count == 1);
 
 
-        Funktion();
+        Faktoren_Setzen();
 
         Text_Rueckgabe();
     }
 
     void Schwehr()
     {
-        int Selbstgenaut = 1;
-        int Zweiergenaut = 2;
+        int Versatz_Frage = 1;
+        int Versatz_Thema = 2;
         do
         {
-            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(50, Frage_Int * 7 + Selbstgenaut, Thema_Int * 3 + Zweiergenaut, false);
-            Selbstgenaut += 2;
-            Zweiergenaut += 3;
+            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(50, Frage_Int * 7 + Versatz_Frage, Thema_Int * 3 + Versatz_Thema, false);
+            Versatz_Frage += 2;
+            Versatz_Thema += 3;
             Rueckgabe = PrimeFactorization((uint)Zahl);
         }
         while (IsPrime(Convert.ToUInt32(Zahl)) || Zahl == 1 || Rueckgabe.Count == 1);
 
 
-        Funktion();
+        Faktoren_Setzen();
 
         Text_Rueckgabe();
 
@@ -264,17 +264,17 @@ public class Primfaktor_Fragen : Grundklasse.Fragen_Basis
 
     void Sehr_Schwehr()
     {
-        int Selbstgenaut = 1;
-        int Zweiergenaut = 2;
+        int Versatz_Frage = 1;
+        int Versatz_Thema = 2;
         do
         {
-            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(63, Frage_Int * 7 + Selbstgenaut, Thema_Int * 3 + Zweiergenaut, false);
-            Selbstgenaut += 2;
-            Zweiergenaut += 3;
+            Zahl = Script_OBJ.GetComponent<Generische_Hash_Sammlung>().Randomizer_3(63, Frage_Int * 7 + Versatz_Frage, Thema_Int * 3 + Versatz_Thema, false);
+            Versatz_Frage += 2;
+            Versatz_Thema += 3;
             Rueckgabe = PrimeFactorization((uint)Zahl);
         }
         while (IsPrime(Convert.ToUInt32(Zahl)) || Zahl == 1 || Rueckgabe.Count == 1);
-        Funktion();
+        Faktoren_Setzen();
 
         Text_Rueckgabe();
     }
