@@ -76,8 +76,8 @@ public class Dreisatz_Fragen : Grundklasse.Fragen_Basis
         switch (Frage_Abwechslung)
         {
             case 1:
-                // Jetzt_Sprache 0 selects German; every other value selects English.
-                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == 0)
+                // German selects the German text; every other language selects English.
+                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == Sprache.Deutsch)
                 {
                     Frage_Text.text = "Ein Pkw braucht um " + Zahl1 + " km zu fahren " + Zahl2 + " Liter Benzin, wieviel Liter braucht der Pkw für " + Zahl3 + " km ?";
                     Frage_1.text = Zahl1 + " km = ";
@@ -96,7 +96,7 @@ public class Dreisatz_Fragen : Grundklasse.Fragen_Basis
                 Richtig_Text_Englisch = "Solution: \n(" + Zahl2 + " / " + Zahl1 + ") * " + Zahl3 + " = " + Richtig;
                 break;
             case 2:
-                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == 0)
+                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == Sprache.Deutsch)
                 {
                     Frage_Text.text = "Für " + Zahl1 + " Quadratmeter Garten nimmt ein Gärtner " + Zahl2 + " Euro , wieviel Euro nimmt der Gärtner für " + Zahl3 + " qm Garten ?";
                     Frage_1.text = Zahl1 + " qm = ";
@@ -114,7 +114,7 @@ public class Dreisatz_Fragen : Grundklasse.Fragen_Basis
                 Richtig_Text_Englisch = "Solution: \n(" + Zahl2 + " / " + Zahl1 + ") * " + Zahl3 + " = " + Richtig;
                 break;
             case 3:
-                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == 0)
+                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == Sprache.Deutsch)
                 {
                     Frage_Text.text = "Ein Mann braucht um " + Zahl1 + " km zu laufen " + Zahl2 + " Minuten, wieviel Minuten braucht der Mann für " + Zahl3 + " km ?";
                     Frage_1.text = Zahl1 + " km = ";
@@ -132,7 +132,7 @@ public class Dreisatz_Fragen : Grundklasse.Fragen_Basis
                 Richtig_Text_Englisch = "Solution: \n(" + Zahl2 + " / " + Zahl1 + ") * " + Zahl3 + " = " + Richtig;
                 break;
             case 4:
-                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == 0)
+                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == Sprache.Deutsch)
                 {
                     Frage_Text.text = "Ein Bäcker braucht um " + Zahl1 + " Torten zu backen " + Zahl2 + " Gramm einer Zutat, wieviel Gramm braucht der Bäcker für " + Zahl3 + " Torten ?";
                     Frage_1.text = Zahl1 + " Torten = ";
@@ -150,7 +150,7 @@ public class Dreisatz_Fragen : Grundklasse.Fragen_Basis
                 Richtig_Text_Englisch = "Solution: \n(" + Zahl2 + " / " + Zahl1 + ") * " + Zahl3 + " = " + Richtig;
                 break;
             case 5:
-                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == 0)
+                if (Script_OBJ.GetComponent<G_Manager_Neu>().Jetzt_Sprache == Sprache.Deutsch)
                 {
                     Frage_Text.text = "Ein Zug braucht um " + Zahl1 + " km zu fahren " + Zahl2 + " Liter Diesel, wieviel Liter braucht der Zug für " + Zahl3 + " km ?";
                     Frage_1.text = Zahl1 + " km = ";
