@@ -367,11 +367,11 @@ public class G_Manager_Neu : MonoBehaviour {
 
 		Set_Zufall (true);
 
-		co = StartCoroutine (Gegen_die_Zeit ());
+		Zeit_Ablauf = StartCoroutine (Gegen_die_Zeit ());
 
     }
 
-    Coroutine co;
+    Coroutine Zeit_Ablauf;
 
 	public void Set_Zufall(bool JaNein){
 
@@ -1163,8 +1163,8 @@ public class G_Manager_Neu : MonoBehaviour {
 
 		// Stops the countdown so that an abandoned timed round can't run out later and open the
 		// results over the menu.
-		if (co != null) {
-			StopCoroutine (co);
+		if (Zeit_Ablauf != null) {
+			StopCoroutine (Zeit_Ablauf);
 		}
 
 		Laden_Text_wechsel ("Ende");
@@ -1311,27 +1311,27 @@ public class G_Manager_Neu : MonoBehaviour {
 	public IEnumerator Zeit_Zeichen_RichtigFalsch(GameObject Zeichen){
 
 		Zeichen.SetActive (true);
-		float LVariable = 0;
+		float Deckkraft = 0;
 
 		do{
 
 			// Unity's Color takes values from 0 to 1, so the 255s for red, green and blue are
 			// above that range. Only the alpha is scaled.
-			Zeichen.GetComponent<Image> ().color = new Color (255, 255, 255, LVariable / 255);
-			LVariable = LVariable + 5;
+			Zeichen.GetComponent<Image> ().color = new Color (255, 255, 255, Deckkraft / 255);
+			Deckkraft = Deckkraft + 5;
 
 			yield return new WaitForSeconds (0.01f);
 
-		}while(LVariable <= 255);
+		}while(Deckkraft <= 255);
 
 		do {
 
-			Zeichen.GetComponent<Image> ().color = new Color (255, 255, 255, LVariable / 255);
-			LVariable = LVariable - 5;
+			Zeichen.GetComponent<Image> ().color = new Color (255, 255, 255, Deckkraft / 255);
+			Deckkraft = Deckkraft - 5;
 
 			yield return new WaitForSeconds (0.01f);
 
-		} while(LVariable >= 0);
+		} while(Deckkraft >= 0);
 
 		Zeichen.SetActive (false);
 

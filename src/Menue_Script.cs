@@ -28,11 +28,11 @@ public class Menue_Script : MonoBehaviour {
 		Aktuelles_Menue.GetComponent<MaterialUI.EZAnim> ().AnimateByName ("Weg");
 		// The sub-menu must be active before its children can be found and animated.
 		Ort.SetActive (true);
-		Transform[] Test2 = Ort.GetComponentsInChildren<Transform>();
+		Transform[] Kinder = Ort.GetComponentsInChildren<Transform>();
 		// Waits one frame so the newly activated objects are ready before their "Da" animation
 		// starts.
 		yield return new WaitForEndOfFrame ();
-		foreach (Transform z in Test2) {
+		foreach (Transform z in Kinder) {
 			// Only children named "Schwierigkeit" trigger the animation on their nearest EZAnim
 			// parent.
 			if (z.name == "Schwierigkeit") {
@@ -48,8 +48,8 @@ public class Menue_Script : MonoBehaviour {
 		yield return new WaitForEndOfFrame ();
 		Aktuelles_Menue.GetComponent<MaterialUI.EZAnim> ().AnimateByName ("Da");
 
-		Transform[] Test2 = Ort.GetComponentsInChildren<Transform>();
-		foreach (Transform z in Test2) {
+		Transform[] Kinder = Ort.GetComponentsInChildren<Transform>();
+		foreach (Transform z in Kinder) {
 			if (z.name == "Schwierigkeit") {
 				Debug.Log (z.name);
 				z.GetComponentInParent<MaterialUI.EZAnim> ().AnimateByName ("Weg");

@@ -36,25 +36,25 @@ public class Normale_Fragen : Grundklasse.Fragen_Basis
 
     public bool Normale_Fragen_Richtig()//boolean richtig oder falsch
     {
-        int I = 0;//int = 0
+        int Gewaehlt = 0;//int = 0
         if (Toggle1.isOn)
         {
-            I = 1;
+            Gewaehlt = 1;
         }
         if (Toggle2.isOn)
         {
-            I = 2;
+            Gewaehlt = 2;
         }
         if (Toggle3.isOn)
         {
-            I = 3;
+            Gewaehlt = 3;
         }
         if (Toggle4.isOn)
         {
-            I = 4;
+            Gewaehlt = 4;
         }//überprüfung der antworten
 
-        if (I == rueckgabe.Antwort_A_1)
+        if (Gewaehlt == rueckgabe.Antwort_A_1)
         {
             Script_OBJ.GetComponent<G_Manager_Neu>().Richtig(rueckgabe.Der_Text_6, rueckgabe.Der_Text_6);
             return true;

@@ -6,21 +6,21 @@ using MaterialUI;
 /// This happens once per component lifetime.
 /// </summary>
 public class Test_Start : MonoBehaviour {
-    private int x;
+    private int Frames;
     private bool stop;
 
 
     public void jetzt() { }
 
     /// <summary>
-    /// Update calls 1 to 5 only count up x. The sixth call plays "Da" and adds one start. Later
-    /// calls do nothing because stop is set.
+    /// Update calls 1 to 5 only count up Frames. The sixth call plays "Da" and adds one start.
+    /// Later calls do nothing because stop is set.
     /// </summary>
     void Update()
 	{
 		if (stop == false)
 		{
-			if (x >= 5)
+			if (Frames >= 5)
 			{ 
                 this.gameObject.GetComponent<EZAnim>().AnimateByName("Da");
 
@@ -35,7 +35,7 @@ public class Test_Start : MonoBehaviour {
 
 			}
 			else {
-				x += 1;
+				Frames += 1;
 			}
 		}
     }
