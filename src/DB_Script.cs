@@ -28,7 +28,7 @@ public class DB_Script : MonoBehaviour //spieler datenbank
         Frage_Jetzt = frage;
         rueckgabe = new Rueckgabe(); //cleass transfer um die daten sicher an den grund der aufruffunktion weiterzugeben
 
-        DataService ds = new DataService("existing2_Englisch.db"); // funktion datenservice wird zu variable ds hier muss als parameter nur der name der datenbank mitgegeben werden beid i18n
+        DataService ds; // funktion datenservice wird zu variable ds hier muss als parameter nur der name der datenbank mitgegeben werden beid i18n
 
         switch (Sprache)// je nach parameter wird eine andere datenbank genommen
         {
@@ -44,9 +44,9 @@ public class DB_Script : MonoBehaviour //spieler datenbank
 
         //nun wird mithilfe von linq von zeile person gesprochen weil dies das vorhandene table ist in der datenbank person is wo wir die inhalte angreifen wollen
 
-        var First = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Art);
+        var Frage_Arten = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Art);
         //in wo land thema frage angfegeben werden wird die spalte genommen die vorher genannt wurde ins rueckgabe schreiben wird mit dem aufrufenden script gemacht
-        foreach (var Entry in First)
+        foreach (var Entry in Frage_Arten)
         {
              // If several rows match, the last one wins for each field. If none match, the new
              // Rueckgabe keeps its initial values.
@@ -55,38 +55,38 @@ public class DB_Script : MonoBehaviour //spieler datenbank
 
         // Each column runs the same Where filter again, so all eight fields come from the same set
         // of matching rows.
-        var First2 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Antwort);
-        foreach (var Entry in First2)
+        var Frage_Antworten = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Frage_Antwort);
+        foreach (var Entry in Frage_Antworten)
         {
              rueckgabe.Antwort_A_1 = Entry;
         }
-        var First3 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_1);
-        foreach (var Entry in First3)
+        var Texte_1 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_1);
+        foreach (var Entry in Texte_1)
         {
             rueckgabe.Der_Text_1 = Entry;
         }
-        var First4 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_2);
-        foreach (var Entry in First4)
+        var Texte_2 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_2);
+        foreach (var Entry in Texte_2)
         {
             rueckgabe.Der_Text_2 = Entry;
         }
-        var First5 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_3);
-        foreach (var Entry in First5)
+        var Texte_3 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_3);
+        foreach (var Entry in Texte_3)
         {
             rueckgabe.Der_Text_3 = Entry;
         }
-        var First6 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_4);
-        foreach (var Entry in First6)
+        var Texte_4 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_4);
+        foreach (var Entry in Texte_4)
         {
             rueckgabe.Der_Text_4 = Entry;
         }
-        var First7 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_5);
-        foreach (var Entry in First7)
+        var Texte_5 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_5);
+        foreach (var Entry in Texte_5)
         {
             rueckgabe.Der_Text_5 = Entry;
         }
-        var First8 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_6);
-        foreach (var Entry in First8)
+        var Texte_6 = Personen.Where(Person => Person.Sprache == land && Person.Thema == thema && Person.Frage == frage).Select(Person => Person.Der_Text_6);
+        foreach (var Entry in Texte_6)
         {
             rueckgabe.Der_Text_6 = Entry;
         }
